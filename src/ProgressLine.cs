@@ -17,7 +17,7 @@ public class ProgressLine : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(Player && Player.position.z <= maxDistance&&Player.position.z<=EndLine.position.z) {
+		if(Player && getDistance() <= maxDistance&&Player.position.z<=EndLine.position.z) {
 			float p = 1f - getDistance() / maxDistance;
 			setProgress (p);
 		}

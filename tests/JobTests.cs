@@ -52,9 +52,9 @@ public class JobTests {
 	public void LevelShowsProgressAndItsButtonsWaitForWatchedVideos() {
 		SceneManager.LoadScene(2);
 		var (player, slider, level) = Program.Level();
-		player.position = new Vector3(0, 0, -100);
+		player.position = new Vector3(0, 0, 60);
 		level.SendMessage("Start");
-		foreach (int z in new[] { 50, 120 }) {
+		foreach (int z in new[] { 90, 120 }) {
 			player.position = new Vector3(0, 0, z);
 			level.SendMessage("Update");
 			Assert.Equal(0.75f, slider.value);
