@@ -20,9 +20,9 @@ public class NextLevel : MonoBehaviour {
 	}
 	public void Nextlevel() {
         SDKManager.GetInstance().AdShowRequest_Unity((int)SDKManager.ShowType.VideoScreen, 1001, "下一关", null);
-        int a = levelNo + 1;
-		SceneManager.LoadScene(a);
-		PlayerPrefs.SetInt("Level No.",a);
+        int next = levelNo + 1;
+		SceneManager.LoadScene(next);
+		PlayerPrefs.SetInt("Level No.",next);
 		
 		}
     public void SkipBtn() {
@@ -30,9 +30,9 @@ public class NextLevel : MonoBehaviour {
         // does.
         SDKManager.GetInstance().AdShowRequest_Unity((int)(SDKManager.ShowType.VideoReward), 3001, "重新开始", delegate (bool IsComplete) {
             if (IsComplete) {
-                int a = levelNo + 1;
-                SceneManager.LoadScene(a);
-                PlayerPrefs.SetInt("Level No.", a);
+                int next = levelNo + 1;
+                SceneManager.LoadScene(next);
+                PlayerPrefs.SetInt("Level No.", next);
             }
         });
 
