@@ -6,9 +6,9 @@ public class StartScene : MonoBehaviour {
 
 	public void StartGame() {
 		// Resumes the saved build index, or 1 when no level has been stored yet.
-		int a = PlayerPrefs.GetInt("Level No.",1);
+		int level = PlayerPrefs.GetInt("Level No.",1);
 		LoadingPan.SetActive(true);
-		SceneManager.LoadSceneAsync (a);
+		SceneManager.LoadSceneAsync (level);
 	}
 
     public void Setbtn() {
